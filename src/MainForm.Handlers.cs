@@ -32,6 +32,7 @@ namespace FileSearch.Ui
 		/// </summary>
 		internal string Search(string folder)
 		{
+			int shown = Environment.TickCount;
 			long size1 = 0, size2 = 0, unit = 1L << (10 * this.txtSizeOption.SelectedIndex);
 			if (string.IsNullOrEmpty(folder))
 			{
@@ -48,6 +49,7 @@ namespace FileSearch.Ui
 			}
 			ListView list = this.MyTabCtl1.SelectedList;
 			list.Items.Clear();
+			list.BeginUpdate();
 			this.cancelled = false;
 			this.tScan.Enabled = false;
 			Stack<string> folders = new Stack<string>();
@@ -76,8 +78,16 @@ namespace FileSearch.Ui
 				catch (SystemException)
 				{
 				}
+				// The list is drawn anew twice a second: drawing it after each file would take longer than the search.
+				if (Environment.TickCount - shown > 500)
+				{
+					list.EndUpdate();
+					list.BeginUpdate();
+					shown = Environment.TickCount;
+				}
 				Application.DoEvents();
 			}
+			list.EndUpdate();
 			this.tScan.Enabled = true;
 			return null;
 		}
