@@ -1,7 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Security;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -131,24 +137,117 @@ namespace FileSearch.Ui
 		}
 		private void m_newSession_Click(object sender, EventArgs e)
 		{
+			this.MyTabCtl1.AddSession();
 		}
 		private void m_SaveResult_Click(object sender, EventArgs e)
 		{
+			this.SaveAs("Result|*.txt", 0);
 		}
 		private void m_LoadResult_Click(object sender, EventArgs e)
 		{
-		}
-		private void tSaveExcel_Click(object sender, EventArgs e)
-		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "Result|*.txt";
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					this.LoadList(dialog.FileName);
+				}
+			}
 		}
 		private void tSaveCSV_Click(object sender, EventArgs e)
 		{
+			this.SaveAs("CSV|*.csv", 1);
 		}
 		private void tSaveHTML_Click(object sender, EventArgs e)
 		{
+			this.SaveAs("HTML|*.html", 2);
+		}
+		private void tSaveExcel_Click(object sender, EventArgs e)
+		{
+			this.SaveAs("Excel|*.xls", 3);
+		}
+		private void SaveAs(string filter, int format)
+		{
+			using (SaveFileDialog dialog = new SaveFileDialog())
+			{
+				dialog.Filter = filter;
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					this.SaveList(dialog.FileName, format);
+				}
+			}
+		}
+		/// <summary>
+		/// A format a row: what opens the file, each row and each cell, and what ends the file.
+		/// </summary>
+		private static readonly string[][] Formats = new string[][]
+		{
+			new string[] { "", "", "\t", "\r\n", "" },
+			new string[] { "", "\"", "\",\"", "\"\r\n", "" },
+			new string[] { "<html><body><table>\r\n", "<tr><td>", "</td><td>", "</td></tr>\r\n", "</table></body></html>\r\n" },
+			new string[] { "<?xml version=\"1.0\"?>\r\n<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\"><Worksheet ss:Name=\"Result\"><Table>\r\n",
+				"<Row><Cell><Data ss:Type=\"String\">", "</Data></Cell><Cell><Data ss:Type=\"String\">", "</Data></Cell></Row>\r\n", "</Table></Worksheet></Workbook>\r\n" }
+		};
+		/// <summary>
+		/// Writes the selected session's rows, header first, as tab-separated text (0), CSV (1), HTML (2) or an XML Spreadsheet (3).
+		/// </summary>
+		internal void SaveList(string path, int format)
+		{
+			string[] parts = Formats[format];
+			StringBuilder text = new StringBuilder(parts[0]);
+			foreach (string[] row in this.Rows())
+			{
+				IEnumerable<string> cells = row.Select(cell => format == 1 ? cell.Replace("\"", "\"\"") : format == 2 ? WebUtility.HtmlEncode(cell) : format == 3 ? SecurityElement.Escape(cell) : cell);
+				text.Append(parts[1]).Append(string.Join(parts[2], cells)).Append(parts[3]);
+			}
+			File.WriteAllText(path, text.Append(parts[4]).ToString());
+		}
+		internal void LoadList(string path)
+		{
+			this.MyTabCtl1.AddSession().Items.AddRange(File.ReadAllLines(path).Skip(1).Select(line => new ListViewItem(line.Split('\t'))).ToArray());
+		}
+		private List<string[]> Rows()
+		{
+			ListView list = this.MyTabCtl1.SelectedList;
+			List<string[]> rows = new List<string[]>();
+			rows.Add(list.Columns.Cast<ColumnHeader>().Select(column => column.Text).ToArray());
+			foreach (ListViewItem item in list.Items)
+			{
+				rows.Add(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text).ToArray());
+			}
+			return rows;
 		}
 		private void tPrint_Click(object sender, EventArgs e)
 		{
+			using (PrintDialog dialog = new PrintDialog())
+			{
+				dialog.Document = this.PrintList();
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					dialog.Document.Print();
+				}
+			}
+		}
+		/// <summary>
+		/// A document of the selected session's rows, header first, a line a row, on as many pages as they need.
+		/// </summary>
+		internal PrintDocument PrintList()
+		{
+			List<string[]> rows = this.Rows();
+			int next = 0;
+			PrintDocument document = new PrintDocument();
+			document.PrintPage += (sender, e) =>
+			{
+				float y = e.MarginBounds.Top, height = this.Font.GetHeight(e.Graphics);
+				StringFormat format = new StringFormat();
+				format.SetTabStops(0, new float[] { e.MarginBounds.Width / 4f });
+				for (; next < rows.Count && y + height <= e.MarginBounds.Bottom; next++, y += height)
+				{
+					e.Graphics.DrawString(string.Join("\t", rows[next]), this.Font, Brushes.Black, e.MarginBounds.Left, y, format);
+				}
+				e.HasMorePages = next < rows.Count;
+			};
+			return document;
 		}
 		private void m_BuyNow_Click(object sender, EventArgs e)
 		{
