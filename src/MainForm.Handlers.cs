@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -10,6 +13,7 @@ using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 
 namespace FileSearch.Ui
 {
@@ -249,23 +253,80 @@ namespace FileSearch.Ui
 			};
 			return document;
 		}
+		private static readonly string Site = ConfigurationManager.AppSettings["Site"];
+
 		private void m_BuyNow_Click(object sender, EventArgs e)
 		{
-		}
-		private void m_Activate_Click(object sender, EventArgs e)
-		{
+			this.ShowMessage(OpenPage(Site + "buy"));
 		}
 		private void m_UserManual_Click(object sender, EventArgs e)
 		{
-		}
-		private void m_CheckUpdate_Click(object sender, EventArgs e)
-		{
+			this.ShowMessage(OpenPage(Site + "manual"));
 		}
 		private void m_CreateTicket_Click(object sender, EventArgs e)
 		{
+			this.ShowMessage(OpenPage(Site + "ticket"));
+		}
+		internal static string OpenPage(string address)
+		{
+			try
+			{
+				Process.Start(address);
+				return null;
+			}
+			catch (Win32Exception)
+			{
+				return "No web browser could be started. The page is at " + address;
+			}
+		}
+		private void m_Activate_Click(object sender, EventArgs e)
+		{
+			this.ShowMessage(Activate(Site, Interaction.InputBox("Licence key:", this.Text, "", -1, -1)));
+		}
+		/// <summary>
+		/// Has the licence server check the key and tells its answer. Nothing is unlocked or stored here.
+		/// </summary>
+		internal static string Activate(string site, string key)
+		{
+			if (key.Trim().Length == 0)
+			{
+				return "Please enter a licence key.";
+			}
+			try
+			{
+				return Ask(site + "activate?key=" + Uri.EscapeDataString(key.Trim())) == "OK" ? "The licence key was accepted." : "The licence key is not valid.";
+			}
+			catch (WebException)
+			{
+				return "The licence server could not be reached.";
+			}
+		}
+		private void m_CheckUpdate_Click(object sender, EventArgs e)
+		{
+			this.ShowMessage(CheckUpdate(Site));
+		}
+		internal static string CheckUpdate(string site)
+		{
+			try
+			{
+				string latest = Ask(site + "version");
+				return new Version(latest) > new Version(Application.ProductVersion.Split('+')[0]) ? "Version " + latest + " is available." : "You have the latest version.";
+			}
+			catch (WebException)
+			{
+				return "The update site could not be reached.";
+			}
+		}
+		private static string Ask(string address)
+		{
+			using (WebClient client = new WebClient())
+			{
+				return client.DownloadString(address).Trim();
+			}
 		}
 		private void m_AboutUs_Click(object sender, EventArgs e)
 		{
+			this.ShowMessage(Application.ProductName + " " + Application.ProductVersion);
 		}
 	}
 }
