@@ -253,19 +253,19 @@ namespace FileSearch.Ui
 			};
 			return document;
 		}
-		private static readonly string Site = ConfigurationManager.AppSettings["Site"];
+		private static readonly string SiteAddress = ConfigurationManager.AppSettings["Site"];
 
 		private void m_BuyNow_Click(object sender, EventArgs e)
 		{
-			this.ShowMessage(OpenPage(Site + "buy"));
+			this.ShowMessage(OpenPage(SiteAddress + "buy"));
 		}
 		private void m_UserManual_Click(object sender, EventArgs e)
 		{
-			this.ShowMessage(OpenPage(Site + "manual"));
+			this.ShowMessage(OpenPage(SiteAddress + "manual"));
 		}
 		private void m_CreateTicket_Click(object sender, EventArgs e)
 		{
-			this.ShowMessage(OpenPage(Site + "ticket"));
+			this.ShowMessage(OpenPage(SiteAddress + "ticket"));
 		}
 		internal static string OpenPage(string address)
 		{
@@ -281,7 +281,7 @@ namespace FileSearch.Ui
 		}
 		private void m_Activate_Click(object sender, EventArgs e)
 		{
-			this.ShowMessage(Activate(Site, Interaction.InputBox("Licence key:", this.Text, "", -1, -1)));
+			this.ShowMessage(Activate(SiteAddress, Interaction.InputBox("Licence key:", this.Text, "", -1, -1)));
 		}
 		/// <summary>
 		/// Has the licence server check the key and tells its answer. Nothing is unlocked or stored here.
@@ -303,7 +303,7 @@ namespace FileSearch.Ui
 		}
 		private void m_CheckUpdate_Click(object sender, EventArgs e)
 		{
-			this.ShowMessage(CheckUpdate(Site));
+			this.ShowMessage(CheckUpdate(SiteAddress));
 		}
 		internal static string CheckUpdate(string site)
 		{
