@@ -72,8 +72,7 @@ namespace FileSearch.Ui
 					foreach (FileInfo file in current.GetFiles())
 					{
 						// A name without an extension fits "*.*" as it does on Windows.
-						string name = file.Name.Contains(".") ? file.Name : file.Name + ".";
-						if (masks.Exists(mask => mask.IsMatch(file.Name) || mask.IsMatch(name))
+						if (masks.Exists(mask => mask.IsMatch(file.Name) || (!file.Name.Contains(".") && mask.IsMatch(file.Name + ".")))
 							&& (!this.chkSizeRange.Checked || (file.Length >= size1 * unit && file.Length <= size2 * unit))
 							&& (!this.chkDateRange.Checked || (file.LastWriteTime.Date >= this.txtDate1.Value.Date && file.LastWriteTime.Date <= this.txtDate2.Value.Date)))
 						{
