@@ -72,14 +72,14 @@ namespace FileSearch.Ui
 				// A new delegate built from the same method and the same form instance compares
 				// equal to the one added earlier. That is why the -= below removes the earlier
 				// subscription even though it is a different delegate object.
-				EventHandler value2 = new EventHandler(this.m_newSession_Click);
+				EventHandler handler = new EventHandler(this.m_newSession_Click);
 				ToolStripMenuItem item = this._m_newSession;
 				// The handler is detached from the outgoing item before the new one is stored.
 				// Without this step the replaced item would still call m_newSession_Click when
 				// clicked. The field is null on the first assignment, so nothing is detached then.
 				if (item != null)
 				{
-					item.Click -= value2;
+					item.Click -= handler;
 				}
 				// If the same item is assigned again, it is unhooked and then rehooked, so the
 				// handler stays registered exactly once. If null is assigned, no item is left
@@ -88,7 +88,7 @@ namespace FileSearch.Ui
 				item = this._m_newSession;
 				if (item != null)
 				{
-					item.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -117,17 +117,17 @@ namespace FileSearch.Ui
 			{
 				// This follows the same detach, store and attach order as m_newSession. The rules
 				// noted there hold for every setter below that moves a handler.
-				EventHandler value2 = new EventHandler(this.m_SaveResult_Click);
+				EventHandler handler = new EventHandler(this.m_SaveResult_Click);
 				ToolStripMenuItem item = this._m_SaveResult;
 				if (item != null)
 				{
-					item.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_SaveResult = value;
 				item = this._m_SaveResult;
 				if (item != null)
 				{
-					item.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -141,17 +141,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_LoadResult_Click);
-				ToolStripMenuItem value3 = this._m_LoadResult;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.m_LoadResult_Click);
+				ToolStripMenuItem item = this._m_LoadResult;
+				if (item != null)
 				{
-					value3.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_LoadResult = value;
-				value3 = this._m_LoadResult;
-				if (value3 != null)
+				item = this._m_LoadResult;
+				if (item != null)
 				{
-					value3.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -178,17 +178,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_close_Click);
+				EventHandler handler = new EventHandler(this.m_close_Click);
 				ToolStripMenuItem item = this._m_close;
 				if (item != null)
 				{
-					item.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_close = value;
 				item = this._m_close;
 				if (item != null)
 				{
-					item.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -306,17 +306,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_AlwaysOnTop_Click);
-				ToolStripMenuItem value3 = this._m_AlwaysOnTop;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.m_AlwaysOnTop_Click);
+				ToolStripMenuItem item = this._m_AlwaysOnTop;
+				if (item != null)
 				{
-					value3.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_AlwaysOnTop = value;
-				value3 = this._m_AlwaysOnTop;
-				if (value3 != null)
+				item = this._m_AlwaysOnTop;
+				if (item != null)
 				{
-					value3.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -343,17 +343,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_BuyNow_Click);
+				EventHandler handler = new EventHandler(this.m_BuyNow_Click);
 				ToolStripMenuItem item = this._m_BuyNow;
 				if (item != null)
 				{
-					item.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_BuyNow = value;
 				item = this._m_BuyNow;
 				if (item != null)
 				{
-					item.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -367,17 +367,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_Activate_Click);
-				ToolStripMenuItem value3 = this._m_Activate;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.m_Activate_Click);
+				ToolStripMenuItem item = this._m_Activate;
+				if (item != null)
 				{
-					value3.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_Activate = value;
-				value3 = this._m_Activate;
-				if (value3 != null)
+				item = this._m_Activate;
+				if (item != null)
 				{
-					value3.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -404,17 +404,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_UserManual_Click);
+				EventHandler handler = new EventHandler(this.m_UserManual_Click);
 				ToolStripMenuItem item = this._m_UserManual;
 				if (item != null)
 				{
-					item.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_UserManual = value;
 				item = this._m_UserManual;
 				if (item != null)
 				{
-					item.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -441,17 +441,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_CheckUpdate_Click);
-				ToolStripMenuItem value3 = this._m_CheckUpdate;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.m_CheckUpdate_Click);
+				ToolStripMenuItem item = this._m_CheckUpdate;
+				if (item != null)
 				{
-					value3.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_CheckUpdate = value;
-				value3 = this._m_CheckUpdate;
-				if (value3 != null)
+				item = this._m_CheckUpdate;
+				if (item != null)
 				{
-					value3.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -465,17 +465,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_CreateTicket_Click);
+				EventHandler handler = new EventHandler(this.m_CreateTicket_Click);
 				ToolStripMenuItem item = this._m_CreateTicket;
 				if (item != null)
 				{
-					item.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_CreateTicket = value;
 				item = this._m_CreateTicket;
 				if (item != null)
 				{
-					item.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -502,17 +502,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.m_AboutUs_Click);
+				EventHandler handler = new EventHandler(this.m_AboutUs_Click);
 				ToolStripMenuItem item = this._m_AboutUs;
 				if (item != null)
 				{
-					item.Click -= value2;
+					item.Click -= handler;
 				}
 				this._m_AboutUs = value;
 				item = this._m_AboutUs;
 				if (item != null)
 				{
-					item.Click += value2;
+					item.Click += handler;
 				}
 			}
 		}
@@ -541,17 +541,17 @@ namespace FileSearch.Ui
 			{
 				// Only Click is moved from the old button to the new one. Any other event on the
 				// button would need the same detach-then-attach step added here.
-				EventHandler value2 = new EventHandler(this.tScan_Click);
+				EventHandler handler = new EventHandler(this.tScan_Click);
 				ToolStripButton button = this._tScan;
 				if (button != null)
 				{
-					button.Click -= value2;
+					button.Click -= handler;
 				}
 				this._tScan = value;
 				button = this._tScan;
 				if (button != null)
 				{
-					button.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
@@ -565,20 +565,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.tCancel_Click);
-				// Inside this setter, the local tCancel hides the property of the same name. It
-				// first holds the outgoing button and then the incoming one, and the field is
-				// always read through _tCancel.
-				ToolStripButton tCancel = this._tCancel;
-				if (tCancel != null)
+				EventHandler handler = new EventHandler(this.tCancel_Click);
+				ToolStripButton button = this._tCancel;
+				if (button != null)
 				{
-					tCancel.Click -= value2;
+					button.Click -= handler;
 				}
 				this._tCancel = value;
-				tCancel = this._tCancel;
-				if (tCancel != null)
+				button = this._tCancel;
+				if (button != null)
 				{
-					tCancel.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
@@ -608,17 +605,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.tSaveExcel_Click);
-				ToolStripButton value3 = this._tSaveExcel;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.tSaveExcel_Click);
+				ToolStripButton button = this._tSaveExcel;
+				if (button != null)
 				{
-					value3.Click -= value2;
+					button.Click -= handler;
 				}
 				this._tSaveExcel = value;
-				value3 = this._tSaveExcel;
-				if (value3 != null)
+				button = this._tSaveExcel;
+				if (button != null)
 				{
-					value3.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
@@ -632,17 +629,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.tSaveCSV_Click);
-				ToolStripButton value3 = this._tSaveCSV;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.tSaveCSV_Click);
+				ToolStripButton button = this._tSaveCSV;
+				if (button != null)
 				{
-					value3.Click -= value2;
+					button.Click -= handler;
 				}
 				this._tSaveCSV = value;
-				value3 = this._tSaveCSV;
-				if (value3 != null)
+				button = this._tSaveCSV;
+				if (button != null)
 				{
-					value3.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
@@ -656,17 +653,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.tSaveHTML_Click);
-				ToolStripButton value3 = this._tSaveHTML;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.tSaveHTML_Click);
+				ToolStripButton button = this._tSaveHTML;
+				if (button != null)
 				{
-					value3.Click -= value2;
+					button.Click -= handler;
 				}
 				this._tSaveHTML = value;
-				value3 = this._tSaveHTML;
-				if (value3 != null)
+				button = this._tSaveHTML;
+				if (button != null)
 				{
-					value3.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
@@ -680,17 +677,17 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.tPrint_Click);
-				ToolStripButton value3 = this._tPrint;
-				if (value3 != null)
+				EventHandler handler = new EventHandler(this.tPrint_Click);
+				ToolStripButton button = this._tPrint;
+				if (button != null)
 				{
-					value3.Click -= value2;
+					button.Click -= handler;
 				}
 				this._tPrint = value;
-				value3 = this._tPrint;
-				if (value3 != null)
+				button = this._tPrint;
+				if (button != null)
 				{
-					value3.Click += value2;
+					button.Click += handler;
 				}
 			}
 		}
@@ -724,17 +721,17 @@ namespace FileSearch.Ui
 				// This uses the same swap as the menu items, but with the folder tree's own
 				// StartClick delegate type. Folders1_StartClick must keep the signature that this
 				// delegate declares, or this line will not compile.
-				jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler value2 = new jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler(this.Folders1_StartClick);
+				jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler handler = new jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler(this.Folders1_StartClick);
 				jfQG7JjM9MJpXTlHuW.FolderTreeView folders = this._Folders1;
 				if (folders != null)
 				{
-					folders.StartClick -= value2;
+					folders.StartClick -= handler;
 				}
 				this._Folders1 = value;
 				folders = this._Folders1;
 				if (folders != null)
 				{
-					folders.StartClick += value2;
+					folders.StartClick += handler;
 				}
 			}
 		}
@@ -820,17 +817,17 @@ namespace FileSearch.Ui
 				// CheckedChanged fires when Checked is changed in code as well as by the user.
 				// Once this setter has run, setting Checked during setup also runs
 				// chkSizeRange_CheckedChanged.
-				EventHandler value2 = new EventHandler(this.chkSizeRange_CheckedChanged);
+				EventHandler handler = new EventHandler(this.chkSizeRange_CheckedChanged);
 				CheckBox checkBox = this._chkSizeRange;
 				if (checkBox != null)
 				{
-					checkBox.CheckedChanged -= value2;
+					checkBox.CheckedChanged -= handler;
 				}
 				this._chkSizeRange = value;
 				checkBox = this._chkSizeRange;
 				if (checkBox != null)
 				{
-					checkBox.CheckedChanged += value2;
+					checkBox.CheckedChanged += handler;
 				}
 			}
 		}
@@ -872,17 +869,17 @@ namespace FileSearch.Ui
 			{
 				// As with chkSizeRange, chkDateRange_CheckedChanged also runs when Checked is set
 				// in code after this assignment.
-				EventHandler value2 = new EventHandler(this.chkDateRange_CheckedChanged);
+				EventHandler handler = new EventHandler(this.chkDateRange_CheckedChanged);
 				CheckBox checkBox = this._chkDateRange;
 				if (checkBox != null)
 				{
-					checkBox.CheckedChanged -= value2;
+					checkBox.CheckedChanged -= handler;
 				}
 				this._chkDateRange = value;
 				checkBox = this._chkDateRange;
 				if (checkBox != null)
 				{
-					checkBox.CheckedChanged += value2;
+					checkBox.CheckedChanged += handler;
 				}
 			}
 		}
