@@ -6,15 +6,15 @@ namespace FileSearch.Ui
 {
 	public partial class MainForm
 	{
-		private Panel _Panel2;
+		private Panel _OptionsPanel;
 		private MenuStrip _tMenu;
 		private ToolStripMenuItem _m_file, _m_newSession, _m_SaveResult, _m_LoadResult, _m_close, _m_action, _m_view, _m_Language, _mEnglish, _mFrench, _mDutch, _mSpanish,
 			_m_AlwaysOnTop, _m_help, _m_BuyNow, _m_Activate, _m_UserManual, _m_CheckUpdate, _m_CreateTicket, _m_AboutUs;
-		private ToolStripSeparator _FileMenuSeparatorOne, _FileMenuSeparatorTwo, _LanguageSeparator, _sep_buynow, _HelpSeparator, _TicketSeparator, _ToolStripLabel1;
+		private ToolStripSeparator _FileMenuSeparatorOne, _FileMenuSeparatorTwo, _LanguageSeparator, _sep_buynow, _HelpSeparator, _TicketSeparator, _ExportSeparator;
 		private ToolStrip _ts_main;
 		private ToolStripButton _tScan, _tCancel, _tSaveExcel, _tSaveCSV, _tSaveHTML, _tPrint;
-		private rLD9iiwSnMfFuANMW0r.SearchTabControl _MyTabCtl1;
-		private jfQG7JjM9MJpXTlHuW.FolderTreeView _Folders1;
+		private rLD9iiwSnMfFuANMW0r.SearchTabControl _SessionTabs;
+		private jfQG7JjM9MJpXTlHuW.FolderTreeView _FolderTree;
 		private Label _Label5, _lblFilter, _FirstLabel, _Label3;
 		private DateTimePicker _txtDate1, _txtDate2;
 		private ComboBox _txtFileMask, _txtSizeOption;
@@ -58,14 +58,14 @@ namespace FileSearch.Ui
 			this.ts_main = new ToolStrip();
 			this.tScan = new ToolStripButton();
 			this.tCancel = new ToolStripButton();
-			this.ToolStripLabel1 = new ToolStripSeparator();
+			this.ExportSeparator = new ToolStripSeparator();
 			this.tSaveExcel = new ToolStripButton();
 			this.tSaveCSV = new ToolStripButton();
 			this.tSaveHTML = new ToolStripButton();
 			this.tPrint = new ToolStripButton();
-			this.Panel2 = new Panel();
+			this.OptionsPanel = new Panel();
 			this.Label5 = new Label();
-			this.Folders1 = new jfQG7JjM9MJpXTlHuW.FolderTreeView();
+			this.FolderTree = new jfQG7JjM9MJpXTlHuW.FolderTreeView();
 			this.lblFilter = new Label();
 			this.txtFileMask = new ComboBox();
 			this.chkSizeRange = new CheckBox();
@@ -77,7 +77,7 @@ namespace FileSearch.Ui
 			this.txtDate1 = new DateTimePicker();
 			this.FirstLabel = new Label();
 			this.txtDate2 = new DateTimePicker();
-			this.MyTabCtl1 = new rLD9iiwSnMfFuANMW0r.SearchTabControl();
+			this.SessionTabs = new rLD9iiwSnMfFuANMW0r.SearchTabControl();
 			this.tMenu.Items.AddRange(new ToolStripItem[] { this.m_file, this.m_action, this.m_view, this.m_help });
 			this.m_file.DropDownItems.AddRange(new ToolStripItem[] { this.m_newSession, this.FileMenuSeparatorOne, this.m_SaveResult, this.m_LoadResult, this.FileMenuSeparatorTwo, this.m_close });
 			this.m_view.DropDownItems.AddRange(new ToolStripItem[] { this.m_Language, this.LanguageSeparator, this.m_AlwaysOnTop });
@@ -87,11 +87,11 @@ namespace FileSearch.Ui
 				item.Click += new EventHandler(this.Language_Click);
 			}
 			this.m_help.DropDownItems.AddRange(new ToolStripItem[] { this.m_BuyNow, this.m_Activate, this.sep_buynow, this.m_UserManual, this.HelpSeparator, this.m_CheckUpdate, this.m_CreateTicket, this.TicketSeparator, this.m_AboutUs });
-			this.ts_main.Items.AddRange(new ToolStripItem[] { this.tScan, this.tCancel, this.ToolStripLabel1, this.tSaveExcel, this.tSaveCSV, this.tSaveHTML, this.tPrint });
-			this.Panel2.Dock = DockStyle.Left;
-			this.Panel2.Width = 224;
+			this.ts_main.Items.AddRange(new ToolStripItem[] { this.tScan, this.tCancel, this.ExportSeparator, this.tSaveExcel, this.tSaveCSV, this.tSaveHTML, this.tPrint });
+			this.OptionsPanel.Dock = DockStyle.Left;
+			this.OptionsPanel.Width = 224;
 			this.Place(this.Label5, 4, 4, 214, 16);
-			this.Place(this.Folders1, 4, 22, 214, 280);
+			this.Place(this.FolderTree, 4, 22, 214, 280);
 			this.Place(this.lblFilter, 4, 308, 214, 16);
 			this.Place(this.txtFileMask, 4, 326, 214, 21);
 			this.Place(this.chkSizeRange, 4, 354, 214, 20);
@@ -111,9 +111,9 @@ namespace FileSearch.Ui
 			this.txtDate2.Format = DateTimePickerFormat.Short;
 			this.chkSizeRange_CheckedChanged(this, EventArgs.Empty);
 			this.chkDateRange_CheckedChanged(this, EventArgs.Empty);
-			this.MyTabCtl1.Dock = DockStyle.Fill;
-			this.MyTabCtl1.AddSession();
-			this.Controls.AddRange(new Control[] { this.MyTabCtl1, this.Panel2, this.ts_main, this.tMenu });
+			this.SessionTabs.Dock = DockStyle.Fill;
+			this.SessionTabs.AddSession();
+			this.Controls.AddRange(new Control[] { this.SessionTabs, this.OptionsPanel, this.ts_main, this.tMenu });
 			this.MainMenuStrip = this.tMenu;
 			this.ClientSize = new Size(800, 560);
 			this.Text = "File Search";
@@ -121,7 +121,7 @@ namespace FileSearch.Ui
 		private void Place(Control control, int x, int y, int width, int height)
 		{
 			control.SetBounds(x, y, width, height);
-			this.Panel2.Controls.Add(control);
+			this.OptionsPanel.Controls.Add(control);
 		}
 	}
 }

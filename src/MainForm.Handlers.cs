@@ -23,9 +23,9 @@ namespace FileSearch.Ui
 
 		private void tScan_Click(object sender, EventArgs e)
 		{
-			this.Folders1_StartClick(this.Folders1.SelectedPath);
+			this.FolderTree_StartClick(this.FolderTree.SelectedPath);
 		}
-		private void Folders1_StartClick(string path)
+		private void FolderTree_StartClick(string path)
 		{
 			this.ShowMessage(this.Search(path));
 		}
@@ -57,7 +57,7 @@ namespace FileSearch.Ui
 			{
 				masks.Add(new Regex("^" + Regex.Escape(mask.Trim()).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase));
 			}
-			ListView list = this.MyTabCtl1.SelectedList;
+			ListView list = this.SessionTabs.SelectedList;
 			list.Items.Clear();
 			list.BeginUpdate();
 			this.cancelled = false;
@@ -140,7 +140,7 @@ namespace FileSearch.Ui
 		}
 		private void m_newSession_Click(object sender, EventArgs e)
 		{
-			this.MyTabCtl1.AddSession();
+			this.SessionTabs.AddSession();
 		}
 		private void m_SaveResult_Click(object sender, EventArgs e)
 		{
@@ -207,11 +207,11 @@ namespace FileSearch.Ui
 		}
 		internal void LoadList(string path)
 		{
-			this.MyTabCtl1.AddSession().Items.AddRange(File.ReadAllLines(path).Skip(1).Select(line => new ListViewItem(line.Split('\t'))).ToArray());
+			this.SessionTabs.AddSession().Items.AddRange(File.ReadAllLines(path).Skip(1).Select(line => new ListViewItem(line.Split('\t'))).ToArray());
 		}
 		private List<string[]> Rows()
 		{
-			ListView list = this.MyTabCtl1.SelectedList;
+			ListView list = this.SessionTabs.SelectedList;
 			List<string[]> rows = new List<string[]>();
 			rows.Add(list.Columns.Cast<ColumnHeader>().Select(column => column.Text).ToArray());
 			foreach (ListViewItem item in list.Items)

@@ -11,11 +11,11 @@ namespace FileSearch.Ui
 		/// events also move the handler between controls. Controls that need no handler, like this
 		/// panel, only store the field.
 		/// </summary>
-		internal virtual Panel Panel2
+		internal virtual Panel OptionsPanel
 		{
 			get
 			{
-				Panel result = this._Panel2;
+				Panel result = this._OptionsPanel;
 				return result;
 			}
 			// Only the setter carries the lock. The getter below returns whatever the field holds
@@ -23,7 +23,7 @@ namespace FileSearch.Ui
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._Panel2 = value;
+				this._OptionsPanel = value;
 			}
 		}
 		/// <summary>
@@ -579,20 +579,17 @@ namespace FileSearch.Ui
 				}
 			}
 		}
-		/// <summary>
-		/// This is typed as a separator despite its name, so it has no text or events to wire.
-		/// </summary>
-		internal virtual ToolStripSeparator ToolStripLabel1
+		internal virtual ToolStripSeparator ExportSeparator
 		{
 			get
 			{
-				ToolStripSeparator result = this._ToolStripLabel1;
+				ToolStripSeparator result = this._ExportSeparator;
 				return result;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._ToolStripLabel1 = value;
+				this._ExportSeparator = value;
 			}
 		}
 		internal virtual ToolStripButton tSaveExcel
@@ -695,43 +692,43 @@ namespace FileSearch.Ui
 		/// No event is wired on the tab control here, so assigning a new one does not unhook
 		/// anything from the previous control.
 		/// </summary>
-		internal virtual rLD9iiwSnMfFuANMW0r.SearchTabControl MyTabCtl1
+		internal virtual rLD9iiwSnMfFuANMW0r.SearchTabControl SessionTabs
 		{
 			get
 			{
-				rLD9iiwSnMfFuANMW0r.SearchTabControl result = this._MyTabCtl1;
+				rLD9iiwSnMfFuANMW0r.SearchTabControl result = this._SessionTabs;
 				return result;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._MyTabCtl1 = value;
+				this._SessionTabs = value;
 			}
 		}
-		internal virtual jfQG7JjM9MJpXTlHuW.FolderTreeView Folders1
+		internal virtual jfQG7JjM9MJpXTlHuW.FolderTreeView FolderTree
 		{
 			get
 			{
-				jfQG7JjM9MJpXTlHuW.FolderTreeView result = this._Folders1;
+				jfQG7JjM9MJpXTlHuW.FolderTreeView result = this._FolderTree;
 				return result;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
 				// This uses the same swap as the menu items, but with the folder tree's own
-				// StartClick delegate type. Folders1_StartClick must keep the signature that this
+				// StartClick delegate type. FolderTree_StartClick must keep the signature that this
 				// delegate declares, or this line will not compile.
-				jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler handler = new jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler(this.Folders1_StartClick);
-				jfQG7JjM9MJpXTlHuW.FolderTreeView folders = this._Folders1;
-				if (folders != null)
+				jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler handler = new jfQG7JjM9MJpXTlHuW.FolderTreeView.FolderTreeStartHandler(this.FolderTree_StartClick);
+				jfQG7JjM9MJpXTlHuW.FolderTreeView tree = this._FolderTree;
+				if (tree != null)
 				{
-					folders.StartClick -= handler;
+					tree.StartClick -= handler;
 				}
-				this._Folders1 = value;
-				folders = this._Folders1;
-				if (folders != null)
+				this._FolderTree = value;
+				tree = this._FolderTree;
+				if (tree != null)
 				{
-					folders.StartClick += handler;
+					tree.StartClick += handler;
 				}
 			}
 		}

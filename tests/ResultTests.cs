@@ -21,11 +21,11 @@ namespace FileSearch.Tests
 			using (MainForm form = new MainForm())
 			{
 				form.Search(SearchTests.Folder("a.txt"));
-				ListView first = form.MyTabCtl1.SelectedList;
+				ListView first = form.SessionTabs.SelectedList;
 				form.m_newSession.PerformClick();
-				Assert.Equal("Session 2", form.MyTabCtl1.SelectedTab.Text);
+				Assert.Equal("Session 2", form.SessionTabs.SelectedTab.Text);
 				form.Search(SearchTests.Folder("b.txt", "c.txt"));
-				Assert.Equal(2, form.MyTabCtl1.SelectedList.Items.Count);
+				Assert.Equal(2, form.SessionTabs.SelectedList.Items.Count);
 				Assert.Equal("a.txt", first.Items.Cast<ListViewItem>().Single().Text);
 			}
 		}
@@ -36,11 +36,11 @@ namespace FileSearch.Tests
 			using (MainForm form = new MainForm())
 			{
 				form.Search(SearchTests.Folder("a.txt", "sub/b.txt"));
-				string[][] rows = Rows(form.MyTabCtl1.SelectedList);
+				string[][] rows = Rows(form.SessionTabs.SelectedList);
 				form.SaveList(path, 0);
 				form.LoadList(path);
-				Assert.Equal(2, form.MyTabCtl1.TabCount);
-				Assert.Equal(rows, Rows(form.MyTabCtl1.SelectedList));
+				Assert.Equal(2, form.SessionTabs.TabCount);
+				Assert.Equal(rows, Rows(form.SessionTabs.SelectedList));
 			}
 		}
 		[Fact]

@@ -24,7 +24,7 @@ namespace FileSearch.Tests
 		}
 		private static string[] Names(MainForm form)
 		{
-			return form.MyTabCtl1.SelectedList.Items.Cast<ListViewItem>().Select(item => item.Text).OrderBy(name => name).ToArray();
+			return form.SessionTabs.SelectedList.Items.Cast<ListViewItem>().Select(item => item.Text).OrderBy(name => name).ToArray();
 		}
 		private static void Touch(string root, string file, int length, string modified)
 		{
@@ -37,8 +37,8 @@ namespace FileSearch.Tests
 		{
 			using (MainForm form = new MainForm())
 			{
-				Assert.Equal(1, form.MyTabCtl1.TabCount);
-				Assert.Empty(form.MyTabCtl1.SelectedList.Items);
+				Assert.Equal(1, form.SessionTabs.TabCount);
+				Assert.Empty(form.SessionTabs.SelectedList.Items);
 				Assert.Equal("File", form.m_file.Text);
 				Assert.True(form.mEnglish.Checked);
 				Assert.False(form.txtSize1.Enabled || form.txtDate1.Enabled);
@@ -50,17 +50,17 @@ namespace FileSearch.Tests
 			string root = Folder("a.txt", "sub/b.txt");
 			using (MainForm form = new MainForm())
 			{
-				TreeNode node = form.Folders1.Nodes[0];
+				TreeNode node = form.FolderTree.Nodes[0];
 				foreach (string part in root.Split(Path.DirectorySeparatorChar).Where(part => part.Length > 0))
 				{
 					node.Expand();
 					node = node.Nodes.Cast<TreeNode>().Single(child => child.Text == part);
 				}
-				form.Folders1.SelectedNode = node;
+				form.FolderTree.SelectedNode = node;
 				form.tScan.PerformClick();
 				Assert.Equal(new[] { "a.txt", "b.txt" }, Names(form));
 				node.Expand();
-				typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.Folders1, new object[] { new TreeNodeMouseClickEventArgs(node.Nodes[0], MouseButtons.Left, 2, 0, 0) });
+				typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.FolderTree, new object[] { new TreeNodeMouseClickEventArgs(node.Nodes[0], MouseButtons.Left, 2, 0, 0) });
 				Assert.Equal(new[] { "b.txt" }, Names(form));
 			}
 		}
