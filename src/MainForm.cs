@@ -18,7 +18,7 @@ namespace FileSearch.Ui
 				Panel result = this._OptionsPanel;
 				return result;
 			}
-			// Only the setter carries the lock. The getter below returns whatever the field holds
+			// Only the setter carries the lock. The getter above returns whatever the field holds
 			// at the moment it is read.
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
